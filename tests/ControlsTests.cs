@@ -12,7 +12,7 @@ using Xunit;
 
 public class ControlsTests
 {
-    internal static Form Host(Control control)
+    static Form Host(Control control)
     {
         Form form = new Form();
         form.Controls.Add(control);

@@ -1,4 +1,3 @@
-using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
@@ -63,14 +62,15 @@ public class MainFormTests
             {
                 form.Show();
                 LedBar mic = Find<LedBar>(form, "ledBarMic");
-                Find<Button>(form, "buttonConnect").PerformClick();
+                Button connect = Find<Button>(form, "buttonConnect");
+                connect.PerformClick();
                 Stopwatch waited = Stopwatch.StartNew();
                 while (mic.Value == 0 && waited.ElapsedMilliseconds < 5000)
                     Application.DoEvents();
                 Assert.Equal(50, mic.Value);
                 Assert.Equal(0, Find<LedBar>(form, "ledBarSpeaker").Value);
 
-                Find<Button>(form, "buttonConnect").PerformClick();
+                connect.PerformClick();
                 Assert.Equal(0, mic.Value);
             }
         }
