@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using RRCControls;
@@ -109,6 +110,9 @@ public class ControlsTests
                 Assert.Null(profiles.Selected.Contact);
 
                 combo.SelectedIndex = 1;
+                Assert.Equal("Zulu", profiles.Selected.Contact);
+
+                typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
                 Assert.Equal("Zulu", profiles.Selected.Contact);
             }
         }

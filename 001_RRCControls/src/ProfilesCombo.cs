@@ -41,6 +41,7 @@ namespace RRCControls
     /// </summary>
     void ReloadFiles()
     {
+      object selected = comboBoxProfile.SelectedItem;
       comboBoxProfile.Items.Clear();
 
       string[] files = Directory.GetFiles(Profile.ProfileFolder, "*.xml");
@@ -52,6 +53,7 @@ namespace RRCControls
         Profile profile = Profile.DeserializeObject(inputFile);
         comboBoxProfile.Items.Add(profile.Contact);
       }
+      comboBoxProfile.SelectedItem = selected;
     }
 
     private void comboBoxProfile_DropDown(object sender, EventArgs e)
