@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using RRCUtils;
 
@@ -21,8 +20,7 @@ namespace RRCControls
     /// </summary>
     void Initialize()
     {
-      List<Com> comList = ComEnumerator.Ports;
-      foreach ( Com com in comList )
+      foreach ( Com com in ComEnumerator.Ports )
         combo.Items.Add(com.Name);
     }
 

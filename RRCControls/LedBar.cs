@@ -341,7 +341,7 @@ namespace RRCControls
 		{
 			// Fraction of the span, e.g. min 0, max 100, value 40 gives 0.4; equal min and max
 			// divides by zero, giving infinity or NaN.
-			double p =(double)(m_value-m_min)/(double)(m_max-m_min);
+			double p =(double)(m_value-m_min)/(m_max-m_min);
 
 			// Scaled to the segment count: 0.4 gives 6.4, so segments 1 to 6 show.
 			double d = m_numLeds*(p);
